@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class BackSelect1 : MonoBehaviour
+{
+public void OnMouseDown(){
+
+	Application.LoadLevel (1);
+}
+	
+}

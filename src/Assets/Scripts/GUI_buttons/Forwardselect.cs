@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Forwardselect : MonoBehaviour
+{
+public void OnMouseDown(){
+	
+	Application.LoadLevel (30);
+	
+}
+	
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class LoadSettings : MonoBehaviour
+{
+
+public void OnMouseDown(){
+	
+	Application.LoadLevel (29);
+		
+}
+	}

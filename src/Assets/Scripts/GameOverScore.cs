@@ -1,0 +1,12 @@
+using UnityEngine;
+using Boo.Lang.Runtime;
+using System;
+
+[Serializable]
+public class GameOverScore : MonoBehaviour {
+	public tk2dTextMesh gameoverscoregui;
+	public virtual void Update() {
+		gameoverscoregui.text = TimedGameController.scoreinplay.ToString();
+		gameoverscoregui.Commit();
+	}
+}

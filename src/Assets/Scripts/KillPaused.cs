@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class KillPaused : MonoBehaviour
+{
+public void OnMouseDown(){
+	
+	Time.timeScale = 0.5f;
+	Destroy(GameObject.Find("Greyed(Clone)"));
+	GameObject item22 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/SmallPause", typeof(GameObject)));
+	
+	Destroy(gameObject);
+}
+}

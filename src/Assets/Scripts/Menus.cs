@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class Menus : MonoBehaviour
+{
+
+public void OnMouseDown(){
+	
+	TimedGameController.scoreinplay = 0;
+	InfinateController.lives = 8;
+	TimedGameController.cucumber = 0;
+	Application.LoadLevel (1);
+	
+}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class smallpause : MonoBehaviour
+{
+public int once = 0;
+	
+public void OnMouseDown(){
+	if (once == 0){
+	Time.timeScale = 0;
+	GameObject item22 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Greyed", typeof(GameObject)));
+			GameObject item235 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Paused", typeof(GameObject)));
+	once = 1;
+	Destroy(gameObject);
+	}
+}
+
+}

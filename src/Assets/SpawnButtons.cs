@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class SpawnButtons : MonoBehaviour
+{
+	public virtual void Awake()
+	{
+		if (MusicGlobal.musicon == 1)
+		{
+			var musicOnButton = (GameObject)Instantiate(Resources.Load("Sprites/MusicOn", typeof(GameObject)));
+		}
+		if (MusicGlobal.musicon == 0)
+		{
+			var musicOffButton = (GameObject)Instantiate(Resources.Load("Sprites/MusicOff", typeof(GameObject)));
+		}
+		if (MusicGlobal.soundfxon == 1)
+		{
+			var fxOnButton = (GameObject)Instantiate(Resources.Load("Sprites/FXOn", typeof(GameObject)));
+		}
+		if (MusicGlobal.soundfxon == 0)
+		{
+			var fxOffButton = (GameObject)Instantiate(Resources.Load("Sprites/FXOff", typeof(GameObject)));
+		}
+	}
+}
