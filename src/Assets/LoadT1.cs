@@ -8,6 +8,7 @@ public class LoadT1 : MonoBehaviour
 	{
 		TimedGameController.scoreinplay = 0;
 		InfinateController.lives = 8;
+		TimedGameController.cucumber = 0;
 		Application.LoadLevel(2);
 	}
 }

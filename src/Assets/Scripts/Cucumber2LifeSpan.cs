@@ -11,6 +11,7 @@ public class Cucumber2LifeSpan : MonoBehaviour {
 	public virtual void Start() {
 		clip = new AudioClip[1];
 		clip[0] = Resources.Load("SoundFX/wrong") as AudioClip;
+		audio.clip = clip[0];
 	}
 	public virtual void Awake() {
 		StartCoroutine(Lifespan());

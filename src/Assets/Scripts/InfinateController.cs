@@ -27,6 +27,7 @@ public class InfinateController : MonoBehaviour {
 	public GameObject newpimple;
 	public virtual void Awake() {
 		personalbest = PlayerPrefs.GetInt("PersonalBest");
+		canceled = 0;
 	}
 	public virtual void Start() {
 		AppLovin.HideAd();
