@@ -12,9 +12,7 @@ public static class Program
 	public static void Main()
 	{
 		Host.placeScene = Scenes.Place;
-		Application.LoadLevel(0);
-		Host.RunFrame(0);
-		Host.RunFrame(frame);
+		Open(0);
 		Show();
 		string line;
 		while (!Host.quit && (line = Console.ReadLine()) != null)
@@ -41,6 +39,14 @@ public static class Program
 		}
 		else
 			Console.WriteLine("unknown command: " + line);
+	}
+
+	// Loads the scene at the end of a frame, and runs one more so that its scripts start.
+	public static void Open(int level)
+	{
+		Application.LoadLevel(level);
+		Host.RunFrame(frame);
+		Host.RunFrame(frame);
 	}
 
 	public static void Wait(float seconds)

@@ -8,7 +8,7 @@ public class EndlessTests : Play
 	public void GameLeftAloneEndsWithTheScoreAndKeepsTheBest()
 	{
 		PlayerPrefs.SetInt("PersonalBest", 2);
-		Open(0);
+		Program.Open(0);
 		Program.Click("Endless");
 		Assert.True(Until(() => TimedGameController.scoreinplay == 3, "Pimple(Clone)"));
 		Assert.True(Until(() => OnScreen("GameOver(Clone)")));
@@ -29,7 +29,7 @@ public class EndlessTests : Play
 	[Fact]
 	public void BlackheadsJoinOnlyWhenTheClockReaches280()
 	{
-		Open(27);
+		Program.Open(27);
 		var controller = GameObject.Find("GameController").GetComponent<InfinateController>();
 		Assert.True(Until(() => controller.clock <= 281 || OnScreen("Blackhead(Clone)"), "Pimple(Clone)"));
 		Assert.False(OnScreen("Blackhead(Clone)"));
@@ -40,7 +40,7 @@ public class EndlessTests : Play
 	[Fact]
 	public void SecondGameFromTheMenuStartsAfresh()
 	{
-		Open(0);
+		Program.Open(0);
 		Program.Click("Endless");
 		Assert.True(Until(() => OnScreen("GameOver(Clone)")));
 		Program.Click("MenubuttonInfinate(Clone)");

@@ -1,5 +1,4 @@
 // The menus, the level select, the settings and the pause, each from its start.
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -25,7 +24,7 @@ public class MenuTests : Play
 	{
 		foreach (var (button, level) in new[] { ("Arcade", 1), ("Endless", 27), ("Rules", 28), ("Settings", 29) })
 		{
-			Open(0);
+			Program.Open(0);
 			Program.Click(button);
 			Assert.Equal(level, Application.loadedLevel);
 		}
@@ -41,10 +40,10 @@ public class MenuTests : Play
 	public void LevelSelectOpensUnlockedLevelsOnBothPages()
 	{
 		PlayerPrefs.SetInt("LevelsOpen", 13);
-		Open(1);
+		Program.Open(1);
 		Program.Click("Level13");
 		Assert.Equal(14, Application.loadedLevel);
-		Open(1);
+		Program.Open(1);
 		Program.Click("Forward");
 		Assert.Equal(30, Application.loadedLevel);
 		Program.Click("Level14");
@@ -58,7 +57,7 @@ public class MenuTests : Play
 	[Fact]
 	public void MusicAndSoundEffectsToggleAndTheMenuMusicStaysOne()
 	{
-		Open(0);
+		Program.Open(0);
 		var music = GameObject.Find("Music").GetComponent<AudioSource>();
 		Program.Click("Settings");
 		Program.Click("MusicOn(Clone)");
@@ -77,7 +76,7 @@ public class MenuTests : Play
 	[Fact]
 	public void PauseStopsTimeUntilResumedAndSomeLevelsOpenPaused()
 	{
-		Open(3);
+		Program.Open(3);
 		Program.Click("SmallPause");
 		Assert.Equal(0, Time.timeScale);
 		Assert.True(OnScreen("Greyed(Clone)"));
@@ -88,7 +87,7 @@ public class MenuTests : Play
 		Assert.Equal(0.5f, Time.timeScale);
 		Assert.False(OnScreen("Greyed(Clone)"));
 		Assert.True(OnScreen("SmallPause(Clone)"));
-		Open(4);
+		Program.Open(4);
 		Assert.Equal(0, Time.timeScale);
 		Assert.True(OnScreen("Paused(Clone)") && !OnScreen("SmallPause"));
 	}

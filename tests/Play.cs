@@ -26,14 +26,6 @@ public abstract class Play
 		MusicGlobal.MemoryMusicPlaying = 0;
 	}
 
-	// Loads the scene at the end of a frame, and runs one more so that its scripts start.
-	protected static void Open(int level)
-	{
-		Application.LoadLevel(level);
-		Host.RunFrame(Program.frame);
-		Host.RunFrame(Program.frame);
-	}
-
 	// Runs frames until done holds, clicking whatever of pop is on screen; false after a minute of play.
 	protected static bool Until(Func<bool> done, params string[] pop)
 	{

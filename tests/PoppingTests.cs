@@ -1,5 +1,4 @@
 // What the spawned prefabs do when clicked or left alone, loaded from the game's resources.
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -60,7 +59,7 @@ public class PoppingTests : Play
 	[Fact]
 	public void TouchOnAPimplePopsIt()
 	{
-		Open(3);
+		Program.Open(3);
 		Assert.True(Until(() => OnScreen("Pimple(Clone)")));
 		var pimple = GameObject.Find("Pimple(Clone)");
 		Program.Touch(pimple.transform.position.x + 0.3f, pimple.transform.position.y - 0.3f);

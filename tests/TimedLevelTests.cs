@@ -7,7 +7,7 @@ public class TimedLevelTests : Play
 	[Fact]
 	public void LevelOneOpensBehindItsGuideThenSpawnsAndCountsDown()
 	{
-		Open(0);
+		Program.Open(0);
 		Program.Click("Arcade");
 		Program.Click("Level1");
 		Assert.Equal(2, Application.loadedLevel);
@@ -29,7 +29,7 @@ public class TimedLevelTests : Play
 	[Fact]
 	public void LevelOnePoppedToTheEndPassesAndOpensLevelTwo()
 	{
-		Open(1);
+		Program.Open(1);
 		Program.Click("Level1");
 		Program.Click("GuideOFF(Clone)");
 		Assert.True(Until(() => OnScreen("Passedmessage(Clone)"), "Pimple(Clone)"));
@@ -46,7 +46,7 @@ public class TimedLevelTests : Play
 	[Fact]
 	public void LevelLeftAloneFailsAndUnlocksNothing()
 	{
-		Open(3);
+		Program.Open(3);
 		Assert.True(Until(() => OnScreen("Failedmessage(Clone)")));
 		Assert.True(OnScreen("Menubutton(Clone)") && OnScreen("Restartbutton(Clone)"));
 		Assert.False(OnScreen("Passedmessage(Clone)") || OnScreen("Nextbutton(Clone)"));
@@ -56,7 +56,7 @@ public class TimedLevelTests : Play
 	[Fact]
 	public void CucumberClickedEndsTheLevelAndLevelOneStillPlaysAfter()
 	{
-		Open(9);
+		Program.Open(9);
 		Assert.Equal(0, Time.timeScale);
 		Program.Click("Paused(Clone)");
 		Program.Click("GuideOFF(Clone)");
@@ -76,7 +76,7 @@ public class TimedLevelTests : Play
 	[Fact]
 	public void NextButtonLoadsOnlyOnAClickAfterItsWaitAndRestartStartsAgain()
 	{
-		Open(3);
+		Program.Open(3);
 		Spawn("Sprites/Nextbutton");
 		Program.Click("Nextbutton(Clone)");
 		Program.Click("Nextbutton(Clone)");
