@@ -1,7 +1,5 @@
 using UnityEngine;
-using Boo.Lang.Runtime;
 using System;
-using UnityScript.Lang;
 
 [Serializable]
 public class InfinateController : MonoBehaviour {
@@ -124,19 +122,19 @@ public class InfinateController : MonoBehaviour {
 		InvokeRepeating("Cucumberspawn", 1, 2);
 	}
 	public virtual void SimpleSpawn() {
-		newspawn = spawnLocations[UnityEngine.Random.Range(0, Extensions.get_length(spawnLocations))];
+		newspawn = spawnLocations[UnityEngine.Random.Range(0, spawnLocations.Length)];
 		GameObject pimple = Instantiate(Resources.Load("Sprites/Pimple", typeof(GameObject)), newspawn.transform.position, Quaternion.identity) as GameObject;
 	}
 	public virtual void BlackSpawn() {
-		newspawn = blackLocations[UnityEngine.Random.Range(0, Extensions.get_length(blackLocations))];
+		newspawn = blackLocations[UnityEngine.Random.Range(0, blackLocations.Length)];
 		GameObject blackhead = Instantiate(Resources.Load("Sprites/Blackhead", typeof(GameObject)), newspawn.transform.position, Quaternion.identity) as GameObject;
 	}
 	public virtual void WhiteSpawn() {
-		newspawn = whiteLocations[UnityEngine.Random.Range(0, Extensions.get_length(whiteLocations))];
+		newspawn = whiteLocations[UnityEngine.Random.Range(0, whiteLocations.Length)];
 		GameObject whitehead = Instantiate(Resources.Load("Sprites/Whitehead", typeof(GameObject)), newspawn.transform.position, Quaternion.identity) as GameObject;
 	}
 	public virtual void Cucumberspawn() {
-		newspawn = cucumberLocations[UnityEngine.Random.Range(0, Extensions.get_length(cucumberLocations))];
+		newspawn = cucumberLocations[UnityEngine.Random.Range(0, cucumberLocations.Length)];
 		GameObject cucumber = Instantiate(Resources.Load("Sprites/Cucumber", typeof(GameObject)), newspawn.transform.position, Quaternion.identity) as GameObject;
 	}
 	public virtual void ClockDown() {
@@ -144,11 +142,11 @@ public class InfinateController : MonoBehaviour {
 	}
 	public virtual void Update() {
 		if (Input.GetKeyDown(KeyCode.Escape)) Application.LoadLevel(1);
-		scoreinplaygui.text = RuntimeServices.op_Addition("Points Scored : ", TimedGameController.scoreinplay.ToString());
+		scoreinplaygui.text = "Points Scored : " + TimedGameController.scoreinplay.ToString();
 		scoreinplaygui.Commit();
-		targetscoregui.text = RuntimeServices.op_Addition("Personal Best : ", personalbest.ToString());
+		targetscoregui.text = "Personal Best : " + personalbest.ToString();
 		targetscoregui.Commit();
-		livesgui.text = RuntimeServices.op_Addition("Lives : ", lives.ToString());
+		livesgui.text = "Lives : " + lives.ToString();
 		livesgui.Commit();
 		if (clock == 280 && canceled == 0) {
 			CancelInvoke();
