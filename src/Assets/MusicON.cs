@@ -6,12 +6,11 @@ public class MusicON : MonoBehaviour
 {
 	public virtual void OnMouseDown()
 	{
-		GameObject gameObject;
 		if (MusicGlobal.musicon == 1)
 		{
 			MusicGlobal.musicon = 0;
-			gameObject = (GameObject)Instantiate(Resources.Load("Sprites/MusicOff", typeof(GameObject)), base.gameObject.transform.position, Quaternion.identity);
-			Destroy(base.gameObject);
+			Instantiate(Resources.Load("Sprites/MusicOff", typeof(GameObject)), gameObject.transform.position, Quaternion.identity);
+			Destroy(gameObject);
 		}
 	}
 }

@@ -19,7 +19,7 @@ public class PlayMusic : MonoBehaviour
 		if (MusicGlobal.musicon == 1 && MusicGlobal.MemoryMusicPlaying == 1 && checktune == 0)
 		{
 			checktune = 1;
-			Destroy(base.gameObject);
+			Destroy(gameObject);
 		}
 	}
 
@@ -27,12 +27,12 @@ public class PlayMusic : MonoBehaviour
 	{
 		if (MusicGlobal.musicon == 1 && runonce == 0)
 		{
-			base.audio.Play();
+			audio.Play();
 			runonce = 1;
 		}
 		if (MusicGlobal.musicon == 0 && runonce == 1)
 		{
-			base.audio.Stop();
+			audio.Stop();
 			runonce = 0;
 		}
 	}

@@ -8,19 +8,19 @@ public class SpawnButtons : MonoBehaviour
 	{
 		if (MusicGlobal.musicon == 1)
 		{
-			var musicOnButton = (GameObject)Instantiate(Resources.Load("Sprites/MusicOn", typeof(GameObject)));
+			Instantiate(Resources.Load("Sprites/MusicOn", typeof(GameObject)));
 		}
 		if (MusicGlobal.musicon == 0)
 		{
-			var musicOffButton = (GameObject)Instantiate(Resources.Load("Sprites/MusicOff", typeof(GameObject)));
+			Instantiate(Resources.Load("Sprites/MusicOff", typeof(GameObject)));
 		}
 		if (MusicGlobal.soundfxon == 1)
 		{
-			var fxOnButton = (GameObject)Instantiate(Resources.Load("Sprites/FXOn", typeof(GameObject)));
+			Instantiate(Resources.Load("Sprites/FXOn", typeof(GameObject)));
 		}
 		if (MusicGlobal.soundfxon == 0)
 		{
-			var fxOffButton = (GameObject)Instantiate(Resources.Load("Sprites/FXOff", typeof(GameObject)));
+			Instantiate(Resources.Load("Sprites/FXOff", typeof(GameObject)));
 		}
 	}
 }

@@ -8,7 +8,7 @@ public class WinSound : MonoBehaviour
 	{
 		if (MusicGlobal.soundfxon == 1)
 		{
-			base.audio.Play();
+			audio.Play();
 		}
 	}
 }

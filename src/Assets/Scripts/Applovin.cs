@@ -16,8 +16,8 @@ if (levelnumber==3 ||
 ){	
 	Time.timeScale = 0;
 	
-GameObject item22 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Greyed", typeof(GameObject)));
-			GameObject item235 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Paused", typeof(GameObject)));
+Instantiate(Resources.Load("Sprites/Greyed", typeof(GameObject)));
+			Instantiate(Resources.Load("Sprites/Paused", typeof(GameObject)));
 	
 	Destroy(GameObject.Find("SmallPause"));
 	Destroy(GameObject.Find("SmallPause(Clone)"));	

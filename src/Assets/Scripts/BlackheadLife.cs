@@ -17,7 +17,7 @@ public class BlackheadLife : MonoBehaviour {
 	public virtual void OnMouseDown() {
 		if (clicked == 0 && reset == 0) clicked = 1;
 		if (clicked == 0 && reset == 1) {
-			GameObject splat = Instantiate(Resources.Load("Sprites/Splat", typeof(GameObject)), gameObject.transform.position, Quaternion.identity) as GameObject;
+			Instantiate(Resources.Load("Sprites/Splat", typeof(GameObject)), gameObject.transform.position, Quaternion.identity);
 			TimedGameController.scoreinplay++;
 			clicked = 1;
 			Destroy(gameObject);

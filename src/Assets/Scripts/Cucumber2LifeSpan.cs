@@ -22,7 +22,7 @@ public class Cucumber2LifeSpan : MonoBehaviour {
 	}
 	public virtual void OnMouseDown() {
 		if (clicked == 0) {
-			GameObject splat = Instantiate(Resources.Load("Sprites/Splat", typeof(GameObject)), gameObject.transform.position, Quaternion.identity) as GameObject;
+			Instantiate(Resources.Load("Sprites/Splat", typeof(GameObject)), gameObject.transform.position, Quaternion.identity);
 			AudioSource.PlayClipAtPoint(audio.clip, new Vector3(5, 1, 2));
 			InfinateController.lives--;
 			clicked = 1;

@@ -15,7 +15,7 @@ public class CucumberLifeSpan : MonoBehaviour {
 	}
 	public virtual void OnMouseDown() {
 		if (clicked == 0) {
-			GameObject splat = Instantiate(Resources.Load("Sprites/Splat", typeof(GameObject)), gameObject.transform.position, Quaternion.identity) as GameObject;
+			Instantiate(Resources.Load("Sprites/Splat", typeof(GameObject)), gameObject.transform.position, Quaternion.identity);
 			clicked = 1;
 			TimedGameController.cucumber = 1;
 			Destroy(gameObject);

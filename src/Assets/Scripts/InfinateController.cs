@@ -123,19 +123,19 @@ public class InfinateController : MonoBehaviour {
 	}
 	public virtual void SimpleSpawn() {
 		newspawn = spawnLocations[UnityEngine.Random.Range(0, spawnLocations.Length)];
-		GameObject pimple = Instantiate(Resources.Load("Sprites/Pimple", typeof(GameObject)), newspawn.transform.position, Quaternion.identity) as GameObject;
+		Instantiate(Resources.Load("Sprites/Pimple", typeof(GameObject)), newspawn.transform.position, Quaternion.identity);
 	}
 	public virtual void BlackSpawn() {
 		newspawn = blackLocations[UnityEngine.Random.Range(0, blackLocations.Length)];
-		GameObject blackhead = Instantiate(Resources.Load("Sprites/Blackhead", typeof(GameObject)), newspawn.transform.position, Quaternion.identity) as GameObject;
+		Instantiate(Resources.Load("Sprites/Blackhead", typeof(GameObject)), newspawn.transform.position, Quaternion.identity);
 	}
 	public virtual void WhiteSpawn() {
 		newspawn = whiteLocations[UnityEngine.Random.Range(0, whiteLocations.Length)];
-		GameObject whitehead = Instantiate(Resources.Load("Sprites/Whitehead", typeof(GameObject)), newspawn.transform.position, Quaternion.identity) as GameObject;
+		Instantiate(Resources.Load("Sprites/Whitehead", typeof(GameObject)), newspawn.transform.position, Quaternion.identity);
 	}
 	public virtual void Cucumberspawn() {
 		newspawn = cucumberLocations[UnityEngine.Random.Range(0, cucumberLocations.Length)];
-		GameObject cucumber = Instantiate(Resources.Load("Sprites/Cucumber", typeof(GameObject)), newspawn.transform.position, Quaternion.identity) as GameObject;
+		Instantiate(Resources.Load("Sprites/Cucumber", typeof(GameObject)), newspawn.transform.position, Quaternion.identity);
 	}
 	public virtual void ClockDown() {
 		clock--;
@@ -182,10 +182,10 @@ public class InfinateController : MonoBehaviour {
 			CancelInvoke();
 			canceled = 99;
 			AppLovin.ShowInterstitial();
-			GameObject gameOver = Instantiate(Resources.Load("Sprites/GameOver", typeof(GameObject))) as GameObject;
-			GameObject gameOverText = Instantiate(Resources.Load("Sprites/GameOverTEXT", typeof(GameObject))) as GameObject;
-			GameObject menuButton = Instantiate(Resources.Load("Sprites/MenubuttonInfinate", typeof(GameObject))) as GameObject;
-			GameObject restartButton = Instantiate(Resources.Load("Sprites/Restartbutton", typeof(GameObject))) as GameObject;
+			Instantiate(Resources.Load("Sprites/GameOver", typeof(GameObject)));
+			Instantiate(Resources.Load("Sprites/GameOverTEXT", typeof(GameObject)));
+			Instantiate(Resources.Load("Sprites/MenubuttonInfinate", typeof(GameObject)));
+			Instantiate(Resources.Load("Sprites/Restartbutton", typeof(GameObject)));
 			lives = 0;
 			if (personalbest <= TimedGameController.scoreinplay) PlayerPrefs.SetInt("PersonalBest", TimedGameController.scoreinplay);
 		}

@@ -6,7 +6,7 @@ public void OnMouseDown(){
 	
 	Time.timeScale = 0.5f;
 	Destroy(GameObject.Find("Greyed(Clone)"));
-	GameObject item22 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/SmallPause", typeof(GameObject)));
+	Instantiate(Resources.Load("Sprites/SmallPause", typeof(GameObject)));
 	
 	Destroy(gameObject);
 }

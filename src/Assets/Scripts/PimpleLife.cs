@@ -16,18 +16,17 @@ public class PimpleLife : MonoBehaviour
 	{
 		yield return new WaitForSeconds(1);
 		InfinateController.lives--;
-		Destroy(base.gameObject);
+		Destroy(gameObject);
 	}
 
 	public virtual void OnMouseDown()
 	{
-		GameObject gameObject;
 		if (clicked == 0)
 		{
-			gameObject = (GameObject)Instantiate(Resources.Load("Sprites/Splat", typeof(GameObject)), base.gameObject.transform.position, Quaternion.identity);
+			Instantiate(Resources.Load("Sprites/Splat", typeof(GameObject)), gameObject.transform.position, Quaternion.identity);
 			TimedGameController.scoreinplay++;
 			clicked = 1;
-			Destroy(base.gameObject);
+			Destroy(gameObject);
 		}
 	}
 }

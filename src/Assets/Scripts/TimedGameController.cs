@@ -81,8 +81,8 @@ AppLovin.HideAd();
 	public virtual void whatlevel(){	
 levelnumber = Application.loadedLevel-1;
 if (levelnumber==1){
-	GameObject item22 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Guide2", typeof(GameObject)));
-		GameObject item23 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/GuideOFF", typeof(GameObject)));
+	Instantiate(Resources.Load("Sprites/Guide2", typeof(GameObject)));
+		Instantiate(Resources.Load("Sprites/GuideOFF", typeof(GameObject)));
 	
 levelinplay = 1;
 targetscore = 15;
@@ -130,8 +130,8 @@ if (levelnumber==7){levelinplay = 7;
 	InvokeRepeating ("BlackSpawn",0.1f,.7f);
 }
 if (levelnumber==8){
-	GameObject item22 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Guide3", typeof(GameObject)));
-		GameObject item23 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/GuideOFF", typeof(GameObject)));
+	Instantiate(Resources.Load("Sprites/Guide3", typeof(GameObject)));
+		Instantiate(Resources.Load("Sprites/GuideOFF", typeof(GameObject)));
 
 levelinplay = 8;
 	targetscore = 36;
@@ -305,7 +305,7 @@ if (levelnumber==23){levelinplay = 23;
 virtual public void SimpleSpawn(){
 	
 		newspawn = spawnLocations[Random.Range(0, spawnLocations.Length)];
-GameObject item22 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Pimple", typeof(GameObject)),newspawn.transform.position,Quaternion.identity);		
+Instantiate(Resources.Load("Sprites/Pimple", typeof(GameObject)),newspawn.transform.position,Quaternion.identity);		
 
 	
 }
@@ -313,7 +313,7 @@ GameObject item22 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites
 virtual public void BlackSpawn(){
 	
 		newspawn = blackLocations[Random.Range(0, blackLocations.Length)];
-GameObject item22 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Blackhead", typeof(GameObject)),newspawn.transform.position,Quaternion.identity);		
+Instantiate(Resources.Load("Sprites/Blackhead", typeof(GameObject)),newspawn.transform.position,Quaternion.identity);		
 
 	
 }
@@ -321,7 +321,7 @@ GameObject item22 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites
 virtual public void WhiteSpawn(){
 	
 		newspawn = whiteLocations[Random.Range(0, whiteLocations.Length)];
-GameObject item22 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Whitehead", typeof(GameObject)),newspawn.transform.position,Quaternion.identity);		
+Instantiate(Resources.Load("Sprites/Whitehead", typeof(GameObject)),newspawn.transform.position,Quaternion.identity);		
 
 	
 }
@@ -329,7 +329,7 @@ GameObject item22 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites
 virtual public void Cucumberspawn(){
 	
 		newspawn = cucumberLocations[Random.Range(0, cucumberLocations.Length)];
-GameObject item22 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Cucumber", typeof(GameObject)),newspawn.transform.position,Quaternion.identity);		
+Instantiate(Resources.Load("Sprites/Cucumber", typeof(GameObject)),newspawn.transform.position,Quaternion.identity);		
 
 	
 }
@@ -357,11 +357,11 @@ if (clock == 0 && finished == 0){
 
 CancelInvoke();
 	if(scoreinplay >= targetscore){
-		GameObject item22 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Passedmessage", typeof(GameObject)));
-		GameObject item234 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/LevelNumberTEXT", typeof(GameObject)));
-		GameObject item235 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Nextbutton", typeof(GameObject)));
-		GameObject item29 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Menubutton", typeof(GameObject)));	
-		GameObject item23 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Restartbutton", typeof(GameObject)));
+		Instantiate(Resources.Load("Sprites/Passedmessage", typeof(GameObject)));
+		Instantiate(Resources.Load("Sprites/LevelNumberTEXT", typeof(GameObject)));
+		Instantiate(Resources.Load("Sprites/Nextbutton", typeof(GameObject)));
+		Instantiate(Resources.Load("Sprites/Menubutton", typeof(GameObject)));	
+		Instantiate(Resources.Load("Sprites/Restartbutton", typeof(GameObject)));
 		
 		
 		if (levelnumber==3|| 
@@ -373,15 +373,15 @@ CancelInvoke();
 			levelnumber==20|| 
 			levelnumber==23|| 
 			levelnumber==25){
-		GameObject item252 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/RatePop", typeof(GameObject)));}
+		Instantiate(Resources.Load("Sprites/RatePop", typeof(GameObject)));}
 		
 	finished = 1;	
 	}	
 
 	if (scoreinplay < targetscore){
-		GameObject item22 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Failedmessage", typeof(GameObject)));
-		GameObject item29 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Menubutton", typeof(GameObject)));	
-		GameObject item23 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Restartbutton", typeof(GameObject)));
+		Instantiate(Resources.Load("Sprites/Failedmessage", typeof(GameObject)));
+		Instantiate(Resources.Load("Sprites/Menubutton", typeof(GameObject)));	
+		Instantiate(Resources.Load("Sprites/Restartbutton", typeof(GameObject)));
 		finished = 1;}	
 	
 	
@@ -395,9 +395,9 @@ CancelInvoke();
 if (cucumber == 1 && finished == 0){
 	
 CancelInvoke();
-	GameObject item22 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Cucumbermessage", typeof(GameObject)));
-		GameObject item29 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Menubutton", typeof(GameObject)));	
-		GameObject item23 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Restartbutton", typeof(GameObject)));
+	Instantiate(Resources.Load("Sprites/Cucumbermessage", typeof(GameObject)));
+		Instantiate(Resources.Load("Sprites/Menubutton", typeof(GameObject)));	
+		Instantiate(Resources.Load("Sprites/Restartbutton", typeof(GameObject)));
 		finished = 1;	
 	}	
 	

@@ -5,7 +5,6 @@ using System;
 public class TouchToMouse : MonoBehaviour {
 	public virtual void Update() {
 		RaycastHit hit;
-		hit = new RaycastHit();
 		for (int i = 0; i < Input.touchCount; i++) {
 			Ray ray;
 			if (Input.GetTouch(i).phase == TouchPhase.Began) {

@@ -26,7 +26,7 @@ if (clicked == 0 && reset == 0){clicked = 1;}
 if (clicked == 0 && reset == 1){clicked = 1;}
 
 if (clicked == 0 && reset == 2){
-GameObject splatin = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Splat", typeof(GameObject)),gameObject.transform.position,Quaternion.identity);
+Instantiate(Resources.Load("Sprites/Splat", typeof(GameObject)),gameObject.transform.position,Quaternion.identity);
 TimedGameController.scoreinplay += 1;
 clicked = 1;
 Destroy(gameObject);

@@ -7,8 +7,8 @@ public int once = 0;
 public void OnMouseDown(){
 	if (once == 0){
 	Time.timeScale = 0;
-	GameObject item22 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Greyed", typeof(GameObject)));
-			GameObject item235 = (GameObject) Instantiate((GameObject)Resources.Load("Sprites/Paused", typeof(GameObject)));
+	Instantiate(Resources.Load("Sprites/Greyed", typeof(GameObject)));
+			Instantiate(Resources.Load("Sprites/Paused", typeof(GameObject)));
 	once = 1;
 	Destroy(gameObject);
 	}
