@@ -3,14 +3,12 @@ using System;
 
 [Serializable]
 public class InfinateController : MonoBehaviour {
-	[NonSerialized]
 	public static int lives = 8;
 	public int personalbest;
 	public int clock = 300;
 	public int pimpletime = 1;
 	public int blacktime = 1;
 	public int whitetime = 1;
-	[NonSerialized]
 	public static int canceled = 0;
 	public int finished;
 	public tk2dTextMesh targetscoregui;
